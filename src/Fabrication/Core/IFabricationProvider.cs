@@ -1,0 +1,10 @@
+namespace Ace.Fabrication.Core
+{
+    /// <summary>
+    /// Looks up existing products by key.
+    /// </summary>
+    public interface IFabricationProvider<TProduct>
+    {
+        TProduct Retrieve(string key);
+    }
+}
