@@ -108,6 +108,11 @@ namespace Ace.Fabrication.Tests
             Assert.Equal("stored", pipeline.RetriveOrProduce("k", () => throw new InvalidOperationException()));
             Assert.Equal("made", pipeline.RetriveOrProduce("missing", () => new Blueprint { Name = "made" }));
             Assert.Equal(new[] { "produce made" }, _stages.Calls);
+
+            var numbers = new Stages<int>(b => 7);
+            var numberPipeline = new FabricationPipeline<int, Blueprint>(numbers, null,
+                new FabricationProvider<int>(new FabricationRegister<int>()), null, null);
+            Assert.Equal(7, numberPipeline.RetriveOrProduce("k", () => new Blueprint { Name = "seven" }));
         }
 
         [Fact]

@@ -69,14 +69,13 @@ namespace Ace.Fabrication.Core
         }
 
         /// <summary>
-        /// A null lookup result counts as absent; definitionFactory runs only in that case.
+        /// A lookup result equal to default(TProduct), null for reference types, counts as absent;
+        /// definitionFactory runs only in that case.
         /// </summary>
         public TProduct RetriveOrProduce(string key, Func<TBlueprint> definitionFactory)
         {
             var product = _provider.Retrieve(key);
-            // For value-type products this comparison is always false, so the factory is never
-            // reached.
-            if (product == null)
+            if (Equals(product, default(TProduct)))
                 return _factory.Produce(definitionFactory());
 
             return product;
