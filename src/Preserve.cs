@@ -11,13 +11,13 @@ namespace Ace
     /// </summary>
     internal class ManifestBuilder
     {
-        private readonly Dictionary<string, object> d;
+        private readonly Dictionary<string, object> _manifest;
         public ManifestBuilder(string name, string version, object exports)
         {
-            d = new Dictionary<string, object>();
-            d[ManifestStrings.String0()] = ManifestStrings.String1();
-            d[ManifestStrings.String2()] = new Manifests.LibraryManifestLibraryProperties(name, version);
-            d[ManifestStrings.String3()] = exports;
+            _manifest = new Dictionary<string, object>();
+            _manifest[ManifestStrings.String0()] = ManifestStrings.String1();
+            _manifest[ManifestStrings.String2()] = new Manifests.LibraryManifestLibraryProperties(name, version);
+            _manifest[ManifestStrings.String3()] = exports;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Ace
         {
             // Returns the live dictionary, so callers that modify it change what this builder
             // holds.
-            return d;
+            return _manifest;
         }
     }
 }
